@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
-using Brimeto.Sde;
 
 namespace Brimeto.Sde {
 	public struct SdeOpaquePtr : IEquatable<SdeOpaquePtr>   {
