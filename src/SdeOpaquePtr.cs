@@ -21,8 +21,7 @@ namespace Brimeto.Sde {
 
 		public override bool Equals (object other)
 		{
-			if (other is SdeOpaquePtr) {
-				SdeOpaquePtr other2 = (SdeOpaquePtr)other;
+			if (other is SdeOpaquePtr other2) {
 				return Equals (other2);
 			} else {
 				return false;
